@@ -5,7 +5,7 @@ namespace lanleLin
 {
     static class Program
     {
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             // Blocks until the settings window closes, then the program exits.
