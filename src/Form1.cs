@@ -42,7 +42,7 @@ namespace lanleLin
             if (led == null)
                 return;
             byte[] frame = { (byte)led.mode, (byte)led.setting, (byte)led.address, (byte)led.modesetting };
-            unit.Send(frame, 4, host.Text, (int)port.Value);
+            unit.Send(frame, frame.Length, host.Text, (int)port.Value);
         }
 
         internal void timer_Tick(object sender, EventArgs e)
